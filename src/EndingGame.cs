@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Script of the Ending scene, which the levels open when their time runs out. TimePlayed is the
+/// total seconds played, loaded and saved as "TiempoJugado" by the levels and the selector.
+/// </summary>
+public class EndingGame : MonoBehaviour {
+	public static int TimePlayed;
+}
