@@ -6,4 +6,10 @@ using UnityEngine;
 /// </summary>
 public class EndingGame : MonoBehaviour {
 	public static int TimePlayed;
+
+	// The round's score, saved by the level as "SavedScore", becomes coins in the bank that
+	// unlocks levels in the selector.
+	void Start () {
+		PlayerPrefs.SetInt ("NationalBank", PlayerPrefs.GetInt ("NationalBank") + PlayerPrefs.GetInt ("SavedScore"));
+	}
 }
