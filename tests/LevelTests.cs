@@ -35,17 +35,18 @@ public class LevelTests : SceneTests {
 		}
 	}
 
+	public static readonly TheoryData<Type> Rounds = new TheoryData<Type> {
+		typeof (Level1), typeof (Level2), typeof (Level3), typeof (Level4), typeof (Level5)
+	};
+
 	static void Clear (TestScene level) {
 		level.Press ("Delete", "Delete", "Delete");
 	}
 
 	[Theory]
-	[InlineData (typeof (Level1), "HighScoreLevel1")]
-	[InlineData (typeof (Level2), "HighScoreLevel2")]
-	[InlineData (typeof (Level3), "HighScoreLevel3")]
-	[InlineData (typeof (Level4), "HighScoreLevel4")]
-	[InlineData (typeof (Level5), "HighScoreLevel5")]
-	public void A_right_answer_scores_and_draws_new_faces_and_a_wrong_one_changes_nothing (Type levelType, string best) {
+	[MemberData (nameof (Rounds))]
+	public void A_right_answer_scores_and_draws_new_faces_and_a_wrong_one_changes_nothing (Type levelType) {
+		string best = "HighScore" + levelType.Name;
 		PlayerPrefs.SetInt (best, 1);
 		TestScene level = new TestScene (levelType);
 		level.Seconds (3.125f);
@@ -73,11 +74,7 @@ public class LevelTests : SceneTests {
 	}
 
 	[Theory]
-	[InlineData (typeof (Level1))]
-	[InlineData (typeof (Level2))]
-	[InlineData (typeof (Level3))]
-	[InlineData (typeof (Level4))]
-	[InlineData (typeof (Level5))]
+	[MemberData (nameof (Rounds))]
 	public void The_countdown_gives_way_to_play_and_the_round_ends_at_93_seconds (Type levelType) {
 		PlayerPrefs.SetInt ("TiempoJugado", 10);
 		TestScene level = new TestScene (levelType);
@@ -101,11 +98,7 @@ public class LevelTests : SceneTests {
 	}
 
 	[Theory]
-	[InlineData (typeof (Level1))]
-	[InlineData (typeof (Level2))]
-	[InlineData (typeof (Level3))]
-	[InlineData (typeof (Level4))]
-	[InlineData (typeof (Level5))]
+	[MemberData (nameof (Rounds))]
 	[InlineData (typeof (Level6))]
 	public void The_keypad_takes_three_digits_deletes_and_negates (Type levelType) {
 		TestScene level = new TestScene (levelType);
