@@ -105,9 +105,6 @@ static class Program {
 			Load (line.Substring (5).Trim ());
 		} else if (button != null) {
 			button.Invoke (scene.script, null);
-			if (Application.levelAsked != null) {
-				Load (Application.levelAsked);
-			}
 		} else if (line.Length > 0) {
 			Console.WriteLine ("\"" + line + "\" is neither a button here nor a command (load NAME, quit).");
 		}
