@@ -6,13 +6,7 @@ public class Level6Tests : SceneTests {
 	public void A_right_answer_draws_new_faces_and_the_timer_stops_at_0_after_60_seconds () {
 		TestScene level = new TestScene (typeof (Level6));
 		int score = Level6.ScoreLevel1;
-		int answer = 0;
-		for (int face = 1; face <= 6; face++) {
-			int value = int.Parse (level.Text ("NumeroCara" + face).text);
-			Assert.InRange (value, 1, 9);
-			answer += value;
-		}
-		level.Type (answer);
+		level.Type (LevelTests.Answer (level));
 		level.Text ("NumeroCara1").text = string.Empty;
 		level.Press ("OkRespuesta");
 		level.Seconds (TestScene.Frame);
