@@ -89,7 +89,7 @@ public class Level1 : MonoBehaviour {
 	
 	/// <summary>
 	/// Only flips the sign of the current value and sets a flag. OkRespuesta re-reads the digits
-	/// and negates them once while the flag is set, then clears it.
+	/// and negates them once while the flag is set and the value shown is negative, then clears it.
 	/// </summary>
 	public void Negative () {
 		NumeroNegativo = 1;
@@ -337,6 +337,9 @@ public class Level1 : MonoBehaviour {
 	/// </summary>
 	public void OkRespuesta () {
 		HyperMegaSound.PlayOneShot (KeyBoard1[10]);
+		if (NumeroTap >= 0) {
+			NumeroNegativo = 0;
+		}
 		if (AdCero == 1 && NumeroNegativo == 0) {
 			NumeroTap = System.Convert.ToInt32(Hueco3);
 		}

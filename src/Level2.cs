@@ -343,6 +343,9 @@ public class Level2 : MonoBehaviour {
 	/// </summary>
 	public void OkRespuesta(){
 		MegaMegaSound.PlayOneShot (KeyBoard2[10]);
+		if (NumeroTap >= 0){
+			NumeroNegativo = 0;
+		}
 		if (AdCero == 1 & NumeroNegativo == 0){
 			NumeroTap = Convert.ToInt32 (Hueco3);
 		}

@@ -56,7 +56,7 @@ public class Level3 : MonoBehaviour {
 
 	/// <summary>
 	/// This flips the sign of the current value and raises a flag. OkRespuesta rebuilds the value
-	/// from the digit slots and applies the sign from that flag, not from NumeroTap.
+	/// from the digit slots and applies the sign from that flag while NumeroTap is negative.
 	/// </summary>
 	public void Negative(){
 	NumeroNegativo = 1;
@@ -281,9 +281,10 @@ public class Level3 : MonoBehaviour {
 
 	public void OkRespuesta(){
 		TetraMegaSound.PlayOneShot(KeyBoard3[10]);
-				// The value is rebuilt from the slots for the current digit count, so the sign
-				// flag decides the sign even if Negative was pressed more than once. The flag is
-				// cleared only when it is applied.
+				// The value is rebuilt from the slots for the current digit count. The sign flag
+				// holds only while the value shown is negative, and is cleared when it is applied.
+				if (NumeroTap >= 0){
+					NumeroNegativo = 0;}
 				if (AdCero == 1 && NumeroNegativo == 0){
 					NumeroTap = System.Convert.ToInt32 (Hueco3);}
 				if (AdCero == 2 && NumeroNegativo == 0){

@@ -362,12 +362,16 @@ public void Negative ()
 
 /// <summary>
 /// The answer is rebuilt from the filled slots, so the result depends on AdCero and NumeroNegativo,
-/// not on the current value of NumeroTap. The minus flag is cleared only when at least one digit
-/// was entered.
+/// not on the current value of NumeroTap, whose sign only decides whether the minus flag still
+/// holds. The flag is cleared when the value shown is not negative or when it is applied.
 /// </summary>
 public void OkRespuesta ()
     {
 		TrisMegaSound.PlayOneShot(KeyBoard4[10]);
+		if(NumeroTap >= 0)
+			{
+				NumeroNegativo = 0;
+			}
 		if(AdCero == 1 && NumeroNegativo == 0) //This is for numbers without the minus seal, so the player do not need click in the seal to put the number minus
 			{
 				NumeroTap = Convert.ToInt32 (Hueco3);// this operation create a number with the player selected

@@ -280,11 +280,14 @@ public class Level5 : MonoBehaviour {
 	}
 	/// <summary>
 	/// Rebuilds the entry from the slots rather than trusting NumeroTap, so a pending minus is
-	/// applied exactly once. With no digits entered (AdCero 0), NumeroTap is compared as it stands.
+	/// applied exactly once; a minus is pending only while the value shown is negative. With no
+	/// digits entered (AdCero 0), NumeroTap is compared as it stands.
 	/// </summary>
 	public void OkRespuesta(){
 		ThunderMegaSound.PlayOneShot(KeyBoard5[10]);
-		
+		if (NumeroTap >= 0) {
+			NumeroNegativo = 0;
+		}
 
 		if (AdCero == 1 && NumeroNegativo == 0) {
 			NumeroTap = System.Convert.ToInt32 (Hueco3);

@@ -14,7 +14,7 @@ public class Level6 : MonoBehaviour {
 	int AdCero;
 	int TiempoLevel1;
 	/// <summary>
-	/// Never reset in Start. As a static it keeps its value across scene loads.
+	/// Reset in Start. As a static it would otherwise keep its value across scene loads.
 	/// </summary>
 	public static int ScoreLevel1;
 	string Hueco1;
@@ -255,13 +255,16 @@ public class Level6 : MonoBehaviour {
 			NumeroTap =System.Convert.ToInt32 (Hueco3); }
 	}
 	/// <summary>
-	/// Rebuilds the entry from the filled slots so the pending sign applies once. If nothing is
-	/// entered, NumeroTap is compared unchanged.
+	/// Rebuilds the entry from the filled slots so the pending sign applies once; it is pending
+	/// only while the value shown is negative. If nothing is entered, NumeroTap is compared
+	/// unchanged.
 	/// </summary>
 	public void OkRespuesta(){
 		
 		
-		
+		if (NumeroTap >= 0) {
+			NumeroNegativo = 0;
+		}
 		if (AdCero == 1 && NumeroNegativo == 0) {
 			NumeroTap = System.Convert.ToInt32 (Hueco3);
 		}
@@ -327,7 +330,7 @@ public class Level6 : MonoBehaviour {
 	/// place before it runs.
 	/// </summary>
 	void Start () {
-		
+		ScoreLevel1 = 0;
 		StartCoroutine ("CuentaAtras");
 		Generator ();
 		// Sixty seconds, counted down once per second by CuentaAtras.
