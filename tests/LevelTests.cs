@@ -124,15 +124,16 @@ public class LevelTests : SceneTests {
 		level.Seconds (TestScene.Frame);
 		Assert.Equal ("0", level.Text ("NumeroMostrar").text);
 
-		level.Type (12);
+		// No level's answer is below 6, so these confirms never score.
+		level.Type (5);
 		level.Press ("Negative");
 		level.Seconds (TestScene.Frame);
-		Assert.Equal ("-12", level.Text ("NumeroMostrar").text);
+		Assert.Equal ("-5", level.Text ("NumeroMostrar").text);
 		level.Press ("OkRespuesta");
 		level.Seconds (TestScene.Frame);
-		Assert.Equal ("-12", level.Text ("NumeroMostrar").text);
+		Assert.Equal ("-5", level.Text ("NumeroMostrar").text);
 		level.Press ("OkRespuesta");
 		level.Seconds (TestScene.Frame);
-		Assert.Equal ("12", level.Text ("NumeroMostrar").text);
+		Assert.Equal ("5", level.Text ("NumeroMostrar").text);
 	}
 }
