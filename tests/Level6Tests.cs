@@ -5,14 +5,13 @@ public class Level6Tests : SceneTests {
 	[Fact]
 	public void A_right_answer_draws_new_faces_and_the_timer_stops_at_0_after_60_seconds () {
 		TestScene level = new TestScene (typeof (Level6));
-		int score = Level6.ScoreLevel1;
 		level.Type (LevelTests.Answer (level));
 		level.Text ("NumeroCara1").text = string.Empty;
 		level.Press ("OkRespuesta");
 		level.Seconds (TestScene.Frame);
 		Assert.NotEqual (string.Empty, level.Text ("NumeroCara1").text);
 		Assert.Equal ("0", level.Text ("NumeroMostrar").text);
-		Assert.Equal (score + 1, Level6.ScoreLevel1);
+		Assert.Equal (1, Level6.ScoreLevel1);
 
 		level.Seconds (59.875f);
 		Assert.Equal ("1", level.Text ("TimeLevel1Text").text);
