@@ -394,7 +394,7 @@ public class Level1 : MonoBehaviour {
 			NumeroTap = System.Convert.ToInt32(Hueco3);
 		}
 		if (AdCero == 0) {
-			NumeroTap = System.Convert.ToInt32("0");
+			NumeroTap = 0;
 		}
 		NumeroMostrar.text = string.Empty+Hueco3+Hueco2+Hueco1;
 	}

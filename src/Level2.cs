@@ -398,7 +398,7 @@ public class Level2 : MonoBehaviour {
 			NumeroTap = Convert.ToInt32 (Hueco3);
 		}
 		if (AdCero == 0){
-			NumeroTap = Convert.ToInt32 ("0");
+			NumeroTap = 0;
 		}
 
 		NumeroMostrar.text = "" + Hueco3 + Hueco2 + Hueco1;

@@ -328,7 +328,7 @@ public class Level3 : MonoBehaviour {
 		if (AdCero == 1){
 			NumeroTap = System.Convert.ToInt32 (Hueco3);}
 		if (AdCero == 0){
-			NumeroTap = System.Convert.ToInt32 ("0");}
+			NumeroTap = 0;}
 
 		NumeroMostrar.text = "" + Hueco3 + Hueco2 + Hueco1;
 	}

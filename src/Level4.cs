@@ -443,7 +443,7 @@ in the phone simulator*/
 		// With no digits left the entry reads 0.
 		if(AdCero == 0)
 			{
-				NumeroTap = Convert.ToInt32 ("0");
+				NumeroTap = 0;
 			}
 		NumeroMostrar.text = ""+ Hueco3 + Hueco2 + Hueco1;
     }

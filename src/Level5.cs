@@ -345,7 +345,7 @@ public class Level5 : MonoBehaviour {
 			NumeroTap =System.Convert.ToInt32 (Hueco3);
 		}
 		if (AdCero == 0) {
-			NumeroTap = System.Convert.ToInt32 ("0");
+			NumeroTap = 0;
 		}
 		
 		NumeroMostrar.text = "" + Hueco3 + Hueco2 + Hueco1;
