@@ -9,7 +9,7 @@ public class Level2 : MonoBehaviour {
 	private int NumeroTap;
 	private int NumeroRespuesta;
 	private int AdCero;
-	private int TiempoLevel1;
+	private int TiempoLevel2;
 	private int TiempoAtras;
 	private int[] NumeroCaraPoly1 = {1,2,3,4,5,6,7,8,9,0};
 	private int[] NumeroCaraPoly2 = {1,2,3,4,5,6,7,8,9,0};
@@ -321,7 +321,7 @@ public class Level2 : MonoBehaviour {
 		// loop forever
 		while (true){
 			yield return new WaitForSeconds (1f);
-			TiempoLevel1--;
+			TiempoLevel2--;
 		}
 	}
 	/// <summary>
@@ -427,7 +427,7 @@ public class Level2 : MonoBehaviour {
 		Generator ();
 		// CuentaAtras first decrements one second after it starts, so setting the time after
 		// StartCoroutine still takes effect before any tick.
-		TiempoLevel1 = 93;
+		TiempoLevel2 = 93;
 		NumeroScore.text = "0";
 	}
 	
@@ -435,7 +435,7 @@ public class Level2 : MonoBehaviour {
 	void Update () {
 		// This overwrites whatever the keypad methods wrote, so the screen always shows NumeroTap.
 		NumeroMostrar.text = "" + NumeroTap;
-		TimeLevel1Text.text = "" + TiempoLevel1;
+		TimeLevel1Text.text = "" + TiempoLevel2;
 		CountAtras321.text = "" + TiempoAtras;
 		PlayerPrefs.SetInt ("SavedScore", ScoreLevel2);
 		// Using >= means a score equal to the stored best is written back again. Once it passes
@@ -449,8 +449,8 @@ public class Level2 : MonoBehaviour {
 
 		// CuentaAtras keeps ticking, so the clamp stops negative values from being displayed in
 		// the frame before the scene changes.
-		if (TiempoLevel1 <= 0) {
-			TiempoLevel1 = 0;
+		if (TiempoLevel2 <= 0) {
+			TiempoLevel2 = 0;
 			Application.LoadLevel ("Ending");
 		}
 		// The countdown coroutine never stops, so this check runs every frame after the countdown.

@@ -20,7 +20,7 @@ public class Level3 : MonoBehaviour {
 	private int[] NumeroCaraPoly3 = new int[] {1,2,3,4,5,6,7,8,9,0};
 	private int[] NumeroCaraPoly4 = new int[] {1,2,3,4,5,6,7,8,9,0};
 	private int[] NumeroCaraPoly5 = new int[] {1,2,3,4,5,6,7,8,9,0};
-	private int TiempoLevel1 = 0;
+	private int TiempoLevel3 = 0;
 	public Text TimeLevel1Text;
 	private int TiempoAtras = 0;
 	public Text HighScore1;
@@ -352,7 +352,7 @@ public class Level3 : MonoBehaviour {
 		// The first digits are drawn here, so NumeroRespuesta is valid before any answer is
 		// checked.
 		Generator ();
-	    TiempoLevel1 = 93;
+	    TiempoLevel3 = 93;
 		NumeroScore.text = "0";
 	}
 	
@@ -361,7 +361,7 @@ public class Level3 : MonoBehaviour {
 		// The display is rewritten from NumeroTap every frame, so any text the keypad methods set
 		// lasts at most one frame.
 		NumeroMostrar.text = "" + NumeroTap;
-		TimeLevel1Text.text = "" + TiempoLevel1;
+		TimeLevel1Text.text = "" + TiempoLevel3;
 		CountAtras321.text = "" + TiempoAtras;
 		PlayerPrefs.SetInt ("SavedScore", ScoreLevel3);
 		// The stored high score is overwritten every frame while the current score equals or beats
@@ -373,8 +373,8 @@ public class Level3 : MonoBehaviour {
 						HighScore1.text = "" + highScore3;}
 		// Reaching zero on the level timer loads the Ending scene. The value is clamped so it
 		// never shows below zero.
-		if (TiempoLevel1 <= 0) {
-			TiempoLevel1 = 0;
+		if (TiempoLevel3 <= 0) {
+			TiempoLevel3 = 0;
 			Application.LoadLevel ("Ending");}
 		// When the 3-2-1 countdown ends, the countdown canvas is hidden and the play canvas is
 		// shown.
@@ -414,7 +414,7 @@ public class Level3 : MonoBehaviour {
 	/// </summary>
 	IEnumerator CuentaAtras(){
 		while (true) {
-			yield return new WaitForSeconds(1);TiempoLevel1--;
+			yield return new WaitForSeconds(1);TiempoLevel3--;
 			
 		}
 	}

@@ -9,7 +9,7 @@ public class Level4 : MonoBehaviour {
 		int NumeroTap;
 		int NumeroRespuesta;
 		int AdCero;
-		int TiempoLevel1;
+		int TiempoLevel4;
 		int TiempoAtras; 
 		public static int ScoreLevel4; //score
 		string Hueco1;
@@ -469,7 +469,7 @@ in the phone simulator*/
 		Generator ();
 		// The game timer starts counting during the 3-2-1 intro as well, so about 90 seconds
 		// remain once the game canvas is shown.
-		TiempoLevel1 = 93;
+		TiempoLevel4 = 93;
 		NumeroScore.text = "0";
 }
 	
@@ -477,7 +477,7 @@ void Update ()
 {
 		
 		NumeroMostrar.text = ""+NumeroTap;
-		TimeLevel1Text.text = "" +TiempoLevel1;
+		TimeLevel1Text.text = "" +TiempoLevel4;
 		CountAtras321.text = "" +TiempoAtras;
 		// The current score is saved on every frame so that the Ending scene can read it after the
 		// level is loaded there.
@@ -499,9 +499,9 @@ void Update ()
 		
 		// When the timer reaches zero, the Ending scene is loaded; the timer is clamped so it
 		// never shows a negative value.
-		if (TiempoLevel1 <=0)
+		if (TiempoLevel4 <=0)
 		{
-			TiempoLevel1 = 0;
+			TiempoLevel4 = 0;
 			Application.LoadLevel("Ending");
 		}
 	
@@ -551,7 +551,7 @@ void Generator() //this is the generator for the numero honeycombs
 	while(true)//this speed will be in seconds
 	{
 		yield return new WaitForSeconds(1);
-		TiempoLevel1 --;
+		TiempoLevel4 --;
 	}
 }
 

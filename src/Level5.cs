@@ -12,7 +12,7 @@ public class Level5 : MonoBehaviour {
 	int NumeroTap;
 	int NumeroRespuesta;
 	int AdCero;
-	int TiempoLevel1;
+	int TiempoLevel5;
 	int TiempoAtras;
 	public static int ScoreLevel5;
 	string Hueco1;
@@ -369,7 +369,7 @@ public class Level5 : MonoBehaviour {
 		Generator ();
 		// The round timer runs during the 3-second countdown too, so 93 leaves 90 seconds once the
 		// overlay hides.
-		TiempoLevel1 = 93;
+		TiempoLevel5 = 93;
 		NumeroScore.text = ("0");
 		
 		
@@ -380,7 +380,7 @@ public class Level5 : MonoBehaviour {
 	/// </summary>
 	void Update () {
 		NumeroMostrar.text = "" + NumeroTap;
-		TimeLevel1Text.text =""+ TiempoLevel1;
+		TimeLevel1Text.text =""+ TiempoLevel5;
 		CountAtras321.text =""+TiempoAtras;
 		
 		// highScore5 is read once in Start. A score equal to it or above it is written back every
@@ -396,8 +396,8 @@ public class Level5 : MonoBehaviour {
 		
 		
 		// Clamped so the display never shows a negative time while the scene change is pending.
-		if(TiempoLevel1 <= 0){
-			TiempoLevel1 = 0;
+		if(TiempoLevel5 <= 0){
+			TiempoLevel5 = 0;
 			Application.LoadLevel("Ending");
 			
 		}
@@ -438,7 +438,7 @@ public class Level5 : MonoBehaviour {
 	IEnumerator CuentaAtras () {
 		while (true) {
 			yield return new WaitForSeconds (1);
-			TiempoLevel1--;
+			TiempoLevel5--;
 			
 		}
 	}

@@ -12,7 +12,7 @@ public class Level6 : MonoBehaviour {
 	int NumeroTap;
 	int NumeroRespuesta;
 	int AdCero;
-	int TiempoLevel1;
+	int TiempoLevel6;
 	/// <summary>
 	/// Reset in Start. As a static it would otherwise keep its value across scene loads.
 	/// </summary>
@@ -334,7 +334,7 @@ public class Level6 : MonoBehaviour {
 		StartCoroutine ("CuentaAtras");
 		Generator ();
 		// Sixty seconds, counted down once per second by CuentaAtras.
-		TiempoLevel1 = 60;
+		TiempoLevel6 = 60;
 		
 		
 		
@@ -342,13 +342,13 @@ public class Level6 : MonoBehaviour {
 	}
 	void Update () {
 		NumeroMostrar.text = "" + NumeroTap;
-		TimeLevel1Text.text =""+ TiempoLevel1;
+		TimeLevel1Text.text =""+ TiempoLevel6;
 		
 		
 		
 		// Clamped at zero because the coroutine keeps decrementing. Play is not stopped here.
-		if(TiempoLevel1 <= 0){
-			TiempoLevel1 = 0;
+		if(TiempoLevel6 <= 0){
+			TiempoLevel6 = 0;
 			print ("GameOver");
 			
 		}
@@ -386,7 +386,7 @@ public class Level6 : MonoBehaviour {
 	IEnumerator CuentaAtras () {
 		while (true) {
 			yield return new WaitForSeconds (1);
-			TiempoLevel1--;
+			TiempoLevel6--;
 			
 		}
 	}
