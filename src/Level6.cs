@@ -16,7 +16,7 @@ public class Level6 : MonoBehaviour {
 	/// <summary>
 	/// Reset in Start. As a static it would otherwise keep its value across scene loads.
 	/// </summary>
-	public static int ScoreLevel1;
+	public static int ScoreLevel6;
 	string Hueco1;
 	string Hueco2;
 	string Hueco3;
@@ -291,7 +291,7 @@ public class Level6 : MonoBehaviour {
 		// Only a match advances: score up, new faces, empty entry. A miss leaves everything for
 		// another try.
 		if(NumeroTap == NumeroRespuesta){
-			ScoreLevel1 ++;
+			ScoreLevel6 ++;
 			Generator ();
 			NumeroTap = 0;
 			AdCero = 0;
@@ -330,7 +330,7 @@ public class Level6 : MonoBehaviour {
 	/// place before it runs.
 	/// </summary>
 	void Start () {
-		ScoreLevel1 = 0;
+		ScoreLevel6 = 0;
 		StartCoroutine ("CuentaAtras");
 		Generator ();
 		// Sixty seconds, counted down once per second by CuentaAtras.

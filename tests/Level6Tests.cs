@@ -11,7 +11,7 @@ public class Level6Tests : SceneTests {
 		level.Seconds (TestScene.Frame);
 		Assert.NotEqual (string.Empty, level.Text ("NumeroCara1").text);
 		Assert.Equal ("0", level.Text ("NumeroMostrar").text);
-		Assert.Equal (1, Level6.ScoreLevel1);
+		Assert.Equal (1, Level6.ScoreLevel6);
 
 		level.Seconds (59.875f);
 		Assert.Equal ("1", level.Text ("TimeLevel1Text").text);
