@@ -42,8 +42,8 @@ public class IntroTutorial : MonoBehaviour {
 	void Start () {
 		MegaSound = GetComponent <AudioSource> ();
 		TextPassNumber = 0;
-		// Records that the intro has been reached, presumably read by another scene to choose
-		// between the intro and the game.
+		// Records that the intro has been reached; NumbersLoading reads it to open GameStart
+		// instead of the intro.
 		PlayerPrefs.SetInt ("StartorIntro",1);
 
 		// Initial state before any press: only Kazu, its shadow and the next button are visible.

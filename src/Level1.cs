@@ -412,7 +412,7 @@ public class Level1 : MonoBehaviour {
 		PlayerPrefs.SetInt ("TheLevelGoingStart", 1);
 		EndingGame.TimePlayed = PlayerPrefs.GetInt ("TiempoJugado");
 		highScore1 = PlayerPrefs.GetInt ("HighScoreLevel1");
-		// Records which scene the player came from, presumably read by the ending scene.
+		// Records which level the player came from; no script here reads it.
 		PlayerPrefs.SetInt ("LevelCome", 4);
 		
 		
