@@ -45,7 +45,6 @@ public class Level2 : MonoBehaviour {
 	private int CaraEight;
 	private int CaraNine;
 	private int CaraTen;
-	private int BanckLevel2;
 	private int highScore2;
 	public Text NumeroMostrar;
 	public Text NumeroScore;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 
 public class NumbersLoading : MonoBehaviour {
-	int StartorIntro;
 	int  LevelStartIntro;
 
 	int TimeToBegin;
